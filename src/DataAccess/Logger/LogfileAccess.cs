@@ -36,8 +36,8 @@ namespace Picolario_Log_Viewer.DataAccess.Logger
                     BinaryReader br = new BinaryReader(fileStream);
                     logfileData = new RawLogfileData();
 
-                    // Only the part after the last backslash is kept as the display name.
-                    string[] logFileNameToken = fileName.Split('\\');
+                    // Only the part after the last backslash or slash is kept as the display name.
+                    string[] logFileNameToken = fileName.Split('\\', '/');
                     logfileData.LogFileName = logFileNameToken[logFileNameToken.Length - 1];
                     logfileData.FirmwareVersion = br.ReadUInt32();
                     logfileData.LoggerKonfiguration = br.ReadUInt32();

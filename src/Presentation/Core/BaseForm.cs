@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Picolario_Log_Viewer.Presentation.ErrorHandling;
+using Picolario_Log_Viewer.Presentation.Viewer;
 using Picolario_Log_Viewer.Util;
 using Picolario_Log_Viewer.Properties;
 using System.ComponentModel;
