@@ -164,5 +164,57 @@ namespace Picolario_Log_Viewer.Tests
 
             Assert.Contains("Testfehler", shown);
         }
+
+        [Fact]
+        public void SavedSessionOpensWithTheSameLogfilesAndCurves()
+        {
+            string fileName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "plv-tests", "form.PLV");
+            using (MainForm mainForm = new MainForm())
+            {
+                CheckedListBox list = Find<CheckedListBox>(mainForm, "logfileCheckedListBox");
+                PaneList panes = Find<LogfileChartControl>(mainForm, "logfileChartControl").MasterPane.PaneList;
+                mainForm.ImportLogfiles(new[]
+                {
+                    TestLogfiles.Write("form1.P2L", 3, 95000, 1300, -5, 1, -5, 1),
+                    TestLogfiles.Write("form2.P2L", 1, 96000, 0, 3, 3)
+                });
+                list.SetItemChecked(0, true);
+                double[] before = ((PointPairList)panes[0].CurveList[0].Points).Select(point => point.Y).ToArray();
+
+                mainForm.SaveLogViewerSession(fileName);
+                mainForm.NewLogViewerSession();
+                Assert.Empty(list.Items);
+                Assert.All(panes, pane => Assert.Empty(pane.CurveList));
+
+                mainForm.OpenLogViewerSession(fileName);
+                Assert.Equal(new[] { "form1.P2L", "form2.P2L" }, list.Items.Cast<object>().Select(item => item.ToString()));
+                list.SetItemChecked(0, true);
+                Assert.Equal(before, ((PointPairList)panes[0].CurveList[0].Points).Select(point => point.Y));
+                Assert.False(mainForm.IsDirty);
+                mainForm.NewLogViewerSession();
+            }
+        }
+
+        [Fact]
+        public void UnsavedImportIsKeptWhenTheUserDoesNotDiscardIt()
+        {
+            string kaputt = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "plv-tests", "kaputt.PLV");
+            System.IO.File.WriteAllText(kaputt, "kein XML");
+            using (MainForm mainForm = new MainForm())
+            {
+                CheckedListBox list = Find<CheckedListBox>(mainForm, "logfileCheckedListBox");
+                mainForm.ImportLogfiles(new[] { TestLogfiles.Write("dirty.P2L", 1, 96000, 0, 3, 3) });
+                Assert.True(mainForm.IsDirty);
+
+                List<string> shown = CloseDialogsOf(mainForm.NewLogViewerSession);
+                Assert.Contains(Resources.TxtApplicationTitle, shown);
+                Assert.Throws<InvalidOperationException>(() => mainForm.OpenLogViewerSession(kaputt));
+                Assert.Single(list.Items);
+
+                mainForm.SaveLogViewerSession(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "plv-tests", "dirty.PLV"));
+                Assert.Empty(CloseDialogsOf(mainForm.NewLogViewerSession));
+                Assert.Empty(list.Items);
+            }
+        }
     }
 }

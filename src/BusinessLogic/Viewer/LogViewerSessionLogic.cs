@@ -29,6 +29,20 @@ namespace Picolario_Log_Viewer.BusinessLogic.Viewer
             logViewerSessionAccess = new LogViewerSessionAccess(Ctx);
         }
 
+        public LogViewerSession ReadLogViewerSession(string fileName)
+        {
+            Log.Debug("ReadLogViewerSession");
+
+            // IO errors and format errors are passed on to the caller.
+            return logViewerSessionAccess.ReadLogViewerSession(fileName);
+        }
+
+        public void WriteLogViewerSession(string fileName, LogViewerSession logViewerSession)
+        {
+            Log.Debug("WriteLogViewerSession");
+            logViewerSessionAccess.WriteLogViewerSession(fileName, logViewerSession);
+        }
+
         /// <summary>
         /// Both lists are always decoded; a list whose flag is clear holds only a conversion of its
         /// zero base value.

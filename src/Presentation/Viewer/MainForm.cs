@@ -31,6 +31,12 @@ namespace Picolario_Log_Viewer.Presentation.Viewer
         private LogViewerSession logViewerSession = new LogViewerSession();
 
         /// <summary>
+        /// The session file the current session was read from or last written to; null for a new
+        /// session.
+        /// </summary>
+        private string sessionFileName;
+
+        /// <summary>
         /// The chart data of every checked logfile, so that its curves can be taken off again.
         /// </summary>
         private Dictionary<LogfileData, LogfileChartData> logfileChartDataDictionary = new Dictionary<LogfileData, LogfileChartData>();
@@ -63,7 +69,100 @@ namespace Picolario_Log_Viewer.Presentation.Viewer
                 LogfileData logfileSessionData = logViewerSessionLogic.GetLogfileSessionData(logfileRawData);
                 logViewerSession.LogfileSessionDataList.Add(logfileSessionData);
                 logfileCheckedListBox.Items.Add(logfileSessionData);
+                IsDirty = true;
             }
+        }
+
+        internal void NewLogViewerSession()
+        {
+            if (!ConfirmDiscardChanges()) return;
+
+            ShowLogViewerSession(new LogViewerSession(), null);
+        }
+
+        /// <summary>
+        /// A file that is not a session file throws before the current session is touched.
+        /// </summary>
+        internal void OpenLogViewerSession(string fileName)
+        {
+            ShowLogViewerSession(logViewerSessionLogic.ReadLogViewerSession(fileName), fileName);
+        }
+
+        internal void SaveLogViewerSession(string fileName)
+        {
+            logViewerSessionLogic.WriteLogViewerSession(fileName, logViewerSession);
+            sessionFileName = fileName;
+            IsDirty = false;
+        }
+
+        /// <summary>
+        /// Takes the curves of the session before off, gives their colours back and lists the
+        /// logfiles of the given session.
+        /// </summary>
+        private void ShowLogViewerSession(LogViewerSession newLogViewerSession, string newSessionFileName)
+        {
+            foreach (LogfileChartData logfileChartData in logfileChartDataDictionary.Values)
+            {
+                logfileChartControl.HideLogfileChartData(logfileChartData);
+            }
+            logfileChartDataDictionary.Clear();
+            logfileCheckedListBox.Items.Clear();
+
+            logViewerSession = newLogViewerSession;
+            sessionFileName = newSessionFileName;
+            logfileCheckedListBox.Items.AddRange(logViewerSession.LogfileSessionDataList.ToArray());
+            IsDirty = false;
+        }
+
+        /// <summary>
+        /// True when there are no unsaved changes, or the user agrees to discard them.
+        /// </summary>
+        private bool ConfirmDiscardChanges()
+        {
+            return !IsDirty ||
+                   MessageBox.Show(Resources.MsgDataNotYetSavedDiscardChanges, Resources.TxtApplicationTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+        }
+
+        private void neuToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            NewLogViewerSession();
+        }
+
+        private void öffnenToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!ConfirmDiscardChanges()) return;
+
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Filter = Resources.TxtPicolarioLogViewerFiles + "|*" + Constants.PLV_SUFFIX;
+            if (openFileDialog.ShowDialog(this) != DialogResult.OK) return;
+
+            OpenLogViewerSession(openFileDialog.FileName);
+        }
+
+        private void speichernToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (sessionFileName == null)
+            {
+                speichernUnterToolStripMenuItem_Click(sender, e);
+                return;
+            }
+
+            SaveLogViewerSession(sessionFileName);
+        }
+
+        private void speichernUnterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Filter = Resources.TxtPicolarioLogViewerFiles + "|*" + Constants.PLV_SUFFIX;
+            saveFileDialog.DefaultExt = Constants.PLV_SUFFIX;
+            if (saveFileDialog.ShowDialog(this) != DialogResult.OK) return;
+
+            SaveLogViewerSession(saveFileDialog.FileName);
+        }
+
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = !ConfirmDiscardChanges();
         }
 
         private void importierenToolStripMenuItem_Click(object sender, EventArgs e)
