@@ -17,7 +17,6 @@ namespace Picolario_Log_Viewer.Presentation.ErrorHandling
         public ErrorNotificationForm(Exception exception)
         {
             InitializeComponent();
-            Log.Error(exception.Message, exception);
             messageLabel.Text = exception.Message;
             detailsTextBox.Text = exception.ToString();
         }
