@@ -49,22 +49,22 @@ namespace Picolario_Log_Viewer.Tests
         [Fact]
         public void RobbeModeTakesThirtyMillisecondsPerSample()
         {
-            LogfileData data = Logfile(0x80000003, Enumerable.Range(0, 8).Select(i => (float)i), new[] { 5f, 5f });
+            LogfileData data = Logfile(0x80000003, Enumerable.Range(0, 8).Select(i => (float)i), Enumerable.Repeat(5f, 8));
 
             LogfileChartData chartData = chartLogic.GetLogfileChartData(data, 8);
 
             AssertPoints(new double[,] { { 0, 0 }, { 240, 3.5 / 0.24 } }, chartData.SteigratePointPairList);
-            Assert.Equal(60, chartData.EmpfängerspannungPointPairList.Last().X * MILLISEKUNDEN_PRO_TAG, 3);
+            Assert.Equal(240, chartData.EmpfängerspannungPointPairList.Last().X * MILLISEKUNDEN_PRO_TAG, 3);
         }
 
         [Fact]
-        public void ReceiverVoltageHoldsEveryRawValueAndTheBlockAverages()
+        public void ReceiverVoltageHoldsTheFirstValueAndTheBlockAverages()
         {
             LogfileData data = Logfile(0x00000002, new[] { 0f }, new[] { 4f, 6f, 5f, 3f });
 
             LogfileChartData chartData = chartLogic.GetLogfileChartData(data, 2);
 
-            AssertPoints(new double[,] { { 0, 4 }, { 25, 4 }, { 50, 5 }, { 50, 6 }, { 75, 5 }, { 100, 4 }, { 100, 3 } }, chartData.EmpfängerspannungPointPairList);
+            AssertPoints(new double[,] { { 0, 4 }, { 50, 5 }, { 100, 4 } }, chartData.EmpfängerspannungPointPairList);
             Assert.Null(chartData.HöheRelativPointPairList);
             Assert.Null(chartData.HöheAbsolutPointPairList);
             Assert.Null(chartData.SteigratePointPairList);

@@ -97,10 +97,6 @@ namespace Picolario_Log_Viewer.BusinessLogic.Viewer
                     averageEmpfängerspannungSum = 0;
                     averageEmpfängerspannungSumCount = 0;
                 }
-
-                // The raw value is also added for every sample, so the list holds raw and averaged
-                // points together.
-                empfängerspannungPointPairList.Add(dateTime, newEmpfängerspannungValue);
             }
 
             return empfängerspannungPointPairList;
