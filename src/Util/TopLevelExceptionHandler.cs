@@ -15,7 +15,10 @@ namespace Picolario_Log_Viewer.Util
         {
             try
             {
-                new ErrorNotificationForm(args.Exception).ShowDialog();
+                using (ErrorNotificationForm errorNotificationForm = new ErrorNotificationForm(args.Exception))
+                {
+                    errorNotificationForm.ShowDialog();
+                }
             }
             catch(Exception exception)
             {

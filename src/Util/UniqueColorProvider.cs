@@ -44,7 +44,7 @@ namespace Picolario_Log_Viewer.Util
             _strongColorList.Add(Color.DarkRed);
             _strongColorList.Add(Color.DarkViolet);
             _strongColorList.Add(Color.DeepSkyBlue);
-            _strongColorList.Add(Color.Fuchsia);
+            _strongColorList.Add(Color.Black);
             _strongColorList.Add(Color.LightSeaGreen);
             _strongColorList.Add(Color.Maroon);
             _strongColorList.Add(Color.MediumVioletRed);
@@ -61,7 +61,7 @@ namespace Picolario_Log_Viewer.Util
             _weakColorList.Add(Color.Chartreuse);
             _weakColorList.Add(Color.Chocolate);
             _weakColorList.Add(Color.Crimson);
-            _weakColorList.Add(Color.Cyan);
+            _weakColorList.Add(Color.Wheat);
             _weakColorList.Add(Color.DarkGoldenrod);
             _weakColorList.Add(Color.DarkGray);
             _weakColorList.Add(Color.DarkKhaki);
