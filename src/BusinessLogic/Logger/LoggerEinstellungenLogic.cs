@@ -10,12 +10,12 @@ namespace Picolario_Log_Viewer.BusinessLogic.Logger
     /// </summary>
     public class LoggerEinstellungenLogic : Core.BaseLogic
     {
-        LoggerEinstellungenAccess stierStatusAccess;
+        LoggerEinstellungenAccess loggerEinstellungenAccess;
 
         public LoggerEinstellungenLogic(AppContext ctx)
         {
             Initialize(typeof(LoggerEinstellungenLogic), ctx);
-            stierStatusAccess = new LoggerEinstellungenAccess(Ctx);
+            loggerEinstellungenAccess = new LoggerEinstellungenAccess(Ctx);
         }
     }
 }
