@@ -69,7 +69,6 @@ namespace Picolario_Log_Viewer.BusinessLogic.Viewer
             // The first raw value is plotted at time zero; this throws if the list is empty.
             empfängerspannungPointPairList.Add(dateTime, logfileSessionData.EmpfängerspannungList[0]);
 
-            int chartStep = chartResolution;
             // Sample spacing in milliseconds: 25 ms is 40 Hz, and 30 ms in Robbe mode.
             double timeOffset = 25;
 
@@ -82,16 +81,14 @@ namespace Picolario_Log_Viewer.BusinessLogic.Viewer
             int averageEmpfängerspannungSumCount = 0;
             foreach (float empfängerspannungValue in logfileSessionData.EmpfängerspannungList)
             {
-                double newEmpfängerspannungValue = empfängerspannungValue;
-
                 // Advances the shared timestamp by one sample interval.
                 dateTime.AddMilliseconds(timeOffset);
 
-                averageEmpfängerspannungSum += newEmpfängerspannungValue;
+                averageEmpfängerspannungSum += empfängerspannungValue;
                 averageEmpfängerspannungSumCount++;
-                // Every chartStep samples, the block average is added at the current time. A
+                // Every chartResolution samples, the block average is added at the current time. A
                 // chartResolution of 0 or less never matches.
-                if (averageEmpfängerspannungSumCount == chartStep)
+                if (averageEmpfängerspannungSumCount == chartResolution)
                 {
                     empfängerspannungPointPairList.Add(dateTime, (averageEmpfängerspannungSum / averageEmpfängerspannungSumCount));
                     averageEmpfängerspannungSum = 0;
@@ -119,7 +116,6 @@ namespace Picolario_Log_Viewer.BusinessLogic.Viewer
             höheAbsolutPointPairList.Add(dateTime, basisHöhe);
             steigratePointPairList.Add(dateTime, 0);
             
-            int chartStep = chartResolution;
             double timeOffset = 25;       // 40 Hz
             // The same interval in seconds, used to turn height change into m/s.
             double chartTakt = 0.025;   // 40 Hz
@@ -137,42 +133,40 @@ namespace Picolario_Log_Viewer.BusinessLogic.Viewer
             double averageHöheForSteigrate = basisHöhe;
             double averageHöheForSteigrateResult = 0;
 
-            double averageHöheRelativSum = 0;
-            int averageHöheRelativSumCount = 0;
-            double averageHöheAbsolutSum = 0;
-            int averageHöheAbsolutSumCount = 0;
+            double averageHöheForChartSum = 0;
+            int averageHöheForChartSumCount = 0;
+            double averageHöheForSteigrateSum = 0;
+            int averageHöheForSteigrateSumCount = 0;
 
             foreach (float höheValue in logfileSessionData.HöheList)
             {
-                double newHöheRelativValue = höheValue;
-
                 dateTime.AddMilliseconds(timeOffset);
 
-                averageHöheRelativSum += newHöheRelativValue;
-                averageHöheRelativSumCount++;
-                averageHöheAbsolutSum += newHöheRelativValue;
-                averageHöheAbsolutSumCount++;
+                averageHöheForChartSum += höheValue;
+                averageHöheForChartSumCount++;
+                averageHöheForSteigrateSum += höheValue;
+                averageHöheForSteigrateSumCount++;
 
-                // Every chartStep samples, the block mean is plotted as absolute height and as
+                // Every chartResolution samples, the block mean is plotted as absolute height and as
                 // height minus the base.
-                if (averageHöheRelativSumCount == chartStep)
+                if (averageHöheForChartSumCount == chartResolution)
                 {
-                    averageHöheAbsolutForChart = averageHöheRelativSum / averageHöheRelativSumCount;
+                    averageHöheAbsolutForChart = averageHöheForChartSum / averageHöheForChartSumCount;
                     averageHöheRelativForChart = averageHöheAbsolutForChart - basisHöhe;
 
                     höheRelativPointPairList.Add(dateTime, averageHöheRelativForChart);
 
                     höheAbsolutPointPairList.Add(dateTime, averageHöheAbsolutForChart);
 
-                    averageHöheRelativSum = 0;
-                    averageHöheRelativSumCount = 0;
+                    averageHöheForChartSum = 0;
+                    averageHöheForChartSumCount = 0;
                 }
 
                 // Climb rate is taken over fixed blocks of 8 samples. Example at 40 Hz: an average
                 // rise of 1 m per block divided by 0.2 s gives 5 m/s.
-                if (averageHöheAbsolutSumCount == 8)
+                if (averageHöheForSteigrateSumCount == 8)
                 {
-                    averageHöheForSteigrateResult = averageHöheAbsolutSum / 8D;
+                    averageHöheForSteigrateResult = averageHöheForSteigrateSum / 8D;
 
                     steigratePointPairList.Add(dateTime,
                                                (averageHöheForSteigrateResult - averageHöheForSteigrate) /
@@ -180,8 +174,8 @@ namespace Picolario_Log_Viewer.BusinessLogic.Viewer
                     // This block's mean becomes the reference for the next block.
                     averageHöheForSteigrate = averageHöheForSteigrateResult;
 
-                    averageHöheAbsolutSum = 0;
-                    averageHöheAbsolutSumCount = 0;
+                    averageHöheForSteigrateSum = 0;
+                    averageHöheForSteigrateSumCount = 0;
                 }
             }
 
