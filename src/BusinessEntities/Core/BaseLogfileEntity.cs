@@ -39,7 +39,7 @@ namespace Picolario_Log_Viewer.BusinessEntities.Core
         }
 
         /// <summary>
-        /// /// Maske: 0xffff.ffff
+        /// Maske: 0xffff.ffff
         ///   Major 0xFF000000
         ///   Minor 0x00FF0000
         ///   Patch 0x0000FFFF

@@ -5,8 +5,8 @@ using Picolario_Log_Viewer.Util;
 namespace Picolario_Log_Viewer.BusinessEntities.Viewer
 {
     /// <summary>
-    /// The XML root is named "PicolarionUpdateInfo", matching the class name; renaming either
-    /// breaks deserialisation.
+    /// The XML root name "PicolarionUpdateInfo" and its namespace must stay fixed for written
+    /// update info files to be read again.
     /// </summary>
     [XmlRoot("PicolarionUpdateInfo", Namespace = "picolario_log_viewer.renlaro.net", IsNullable = false)]
     public class PicolarionUpdateInfo : BaseEntity
